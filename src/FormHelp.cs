@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace selvinia
+{
+    public partial class FormHelp : Form
+    {
+        public FormHelp()
+        {
+            this.InitializeComponent();
+        }
+    }
+}

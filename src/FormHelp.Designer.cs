@@ -37,7 +37,7 @@ namespace selvinia
             this.LabelHelp.ForeColor = System.Drawing.Color.SteelBlue;
             this.LabelHelp.Location = new System.Drawing.Point(10, 10);
             this.LabelHelp.Name = "LabelHelp";
-            this.LabelHelp.Size = new System.Drawing.Size(400, 200);
+            this.LabelHelp.Size = new System.Drawing.Size(400, 240);
             this.LabelHelp.TabIndex = 1;
             this.LabelHelp.Text = "TELRATEC-Account: your account, without a domain part (DOMAIN\\ is removed).\r\n" +
     "Password: your password.\r\n" +
@@ -50,7 +50,7 @@ namespace selvinia
             // ButtonClose
             // 
             this.ButtonClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.ButtonClose.Location = new System.Drawing.Point(338, 215);
+            this.ButtonClose.Location = new System.Drawing.Point(338, 255);
             this.ButtonClose.Name = "ButtonClose";
             this.ButtonClose.Size = new System.Drawing.Size(72, 25);
             this.ButtonClose.TabIndex = 0;
@@ -63,7 +63,7 @@ namespace selvinia
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.BackColor = System.Drawing.Color.White;
             this.CancelButton = this.ButtonClose;
-            this.ClientSize = new System.Drawing.Size(420, 250);
+            this.ClientSize = new System.Drawing.Size(420, 290);
             this.Controls.Add(this.LabelHelp);
             this.Controls.Add(this.ButtonClose);
             this.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -362,8 +362,11 @@ namespace selvinia
                     prompt.Response = this.TextBoxPassword.Text.Trim();
                 if (prompt.Request.IndexOf("OTP", StringComparison.InvariantCultureIgnoreCase) != -1)
                 {
-                    FormOTP fOTP = new FormOTP();
-                    if (fOTP.ShowDialog() == DialogResult.OK) prompt.Response = fOTP.OTPResult;
+                    this.InvokeIfRequired(this, new MethodInvoker(() =>
+                    {
+                        FormOTP fOTP = new FormOTP();
+                        if (fOTP.ShowDialog() == DialogResult.OK) prompt.Response = fOTP.OTPResult;
+                    }));
                 }
             }
         }

@@ -59,6 +59,12 @@ namespace selvinia.Tests
 
         public bool Logged(string text) => this.Log.Any(r => (string)r["log"] == text);
 
+        public void UntilLogged(string text)
+        {
+            try { Until(() => this.Logged(text), text); }
+            catch (TimeoutException) { throw new TimeoutException($"'{text}' not in the log:\n" + string.Join("\n", this.Log.Select(r => r["log"]))); }
+        }
+
         /// <summary>Calls the protected method of a control that a click or key on it calls.</summary>
         public static void Call(Control c, string method, object arg) =>
             c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { arg.GetType() }, null).Invoke(c, new[] { arg });

@@ -50,7 +50,7 @@ namespace selvinia.Tests
                 {
                     App.Run(() => app.Get<ComboBox>("ComboBoxDisplay").SelectedIndex = 1);
                     Connect(app, password, "localhost", otp);
-                    App.Until(() => app.Logged("Target: localhost@54711 established (1/3)"), "established");
+                    app.UntilLogged("Target: localhost@54711 established (1/3)");
 
                     string rdpFile = app.Public + "tmp_54711.rdp";
                     string rdp = File.ReadAllText(rdpFile);
@@ -62,11 +62,11 @@ namespace selvinia.Tests
 
                     // a second session while the first is open takes the next port
                     Connect(app, password, "127.0.0.1", otp);
-                    App.Until(() => app.Logged("Target: 127.0.0.1@54712 established (2/3)"), "second session");
+                    app.UntilLogged("Target: 127.0.0.1@54712 established (2/3)");
 
                     EndClients();
-                    App.Until(() => app.Logged("Closing connection to: localhost"), "closing");
-                    App.Until(() => app.Logged("Closing connection to: 127.0.0.1"), "closing second");
+                    app.UntilLogged("Closing connection to: localhost");
+                    app.UntilLogged("Closing connection to: 127.0.0.1");
                     Assert.False(File.Exists(rdpFile));
                 }
             }
@@ -79,10 +79,10 @@ namespace selvinia.Tests
             using (App app = new App())
             {
                 Connect(app, "", "localhost", null);
-                App.Until(() => app.Logged("Password is empty!"), "empty password");
+                app.UntilLogged("Password is empty!");
 
                 Connect(app, password, "localhost", "000000");
-                App.Until(() => app.Logged("Closing connection to: localhost"), "closing");
+                app.UntilLogged("Closing connection to: localhost");
                 Assert.Contains(app.Log, r => (FormMain.MsgType)r["msgtype"] == FormMain.MsgType.error);
 
                 TcpListener[] taken = new[] { 54711, 54712, 54713 }.Select(p => new TcpListener(IPAddress.Loopback, p)).ToArray();
@@ -90,7 +90,7 @@ namespace selvinia.Tests
                 try
                 {
                     Connect(app, password, "localhost", null);
-                    App.Until(() => app.Logged("All ports are already in use! Please close the connections you do not need and try again."), "ports in use");
+                    app.UntilLogged("All ports are already in use! Please close the connections you do not need and try again.");
                 }
                 finally { foreach (TcpListener l in taken) l.Stop(); }
 

@@ -45,7 +45,7 @@ namespace selvinia.Tests
             using (App app = new App())
             {
                 ClickTargetsLink(app);
-                App.Until(() => app.Logged("No targets available!"), "log row");
+                app.UntilLogged("No targets available!");
                 Assert.Empty(App.Run(() => Application.OpenForms.OfType<FormTargets>().ToArray()));
             }
         }

@@ -15,7 +15,7 @@ int main(int argc, char **argv)
     if (!rdp) { fprintf(stderr, "mstsc: cannot read %s\n", argc > 1 ? argv[1] : "(no file)"); return 1; }
     while (fgets(line, sizeof line, rdp)) {
         line[strcspn(line, "\r\n")] = 0;
-        if (!strncmp(line, "full address:s:", 15)) strcpy(address, line + 15);
+        if (!strncmp(line, "full address:s:", 15)) snprintf(address, sizeof address, "%s", line + 15);
         if (!strncmp(line, "full address:", 13) || !strncmp(line, "username:", 9) || !strncmp(line, "use multimon:", 13))
             fprintf(stderr, "mstsc: %s\n", line);
     }

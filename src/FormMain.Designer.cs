@@ -298,6 +298,7 @@ namespace selvinia
                     this.WriteLog($"Using: {_tempFile}", MsgType.info);
 
                     ssh.KeepAliveInterval = TimeSpan.FromSeconds(10);
+                    ssh.HostKeyReceived += (sender, e) => e.CanTrust = this.TrustHostKey(_ssh, e);
 
                     ssh.Connect();
 
@@ -369,6 +370,29 @@ namespace selvinia
                     }));
                 }
             }
+        }
+
+        private bool TrustHostKey(string _ssh, Renci.SshNet.Common.HostKeyEventArgs e)
+        {
+            // known_hosts lines as OpenSSH writes them: host, key type, key
+            string knownHostsFile = Path.Combine(this.publicPath, "known_hosts");
+            string hostKey = $"{_ssh} {e.HostKeyName} {Convert.ToBase64String(e.HostKey)}";
+            string[] knownKeys = File.Exists(knownHostsFile) ? File.ReadAllLines(knownHostsFile).Where(l => l.StartsWith($"{_ssh} ")).ToArray() : new string[0];
+            if (knownKeys.Contains(hostKey)) { return true; }
+            if (knownKeys.Length > 0)
+            {
+                this.WriteLog($"Host key of {_ssh} does not match the one in {knownHostsFile}!", MsgType.error);
+                return false;
+            }
+
+            string fingerprint = Convert.ToBase64String(System.Security.Cryptography.SHA256.Create().ComputeHash(e.HostKey)).TrimEnd('=');
+            DialogResult answer = DialogResult.No;
+            this.InvokeIfRequired(this, new MethodInvoker(() =>
+            {
+                answer = MessageBox.Show(this, $"The host key of {_ssh} is not known yet:\n\n{e.HostKeyName} SHA256:{fingerprint}\n\nTrust it?", "Unknown host key", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+            }));
+            if (answer == DialogResult.Yes) { File.AppendAllText(knownHostsFile, hostKey + Environment.NewLine); }
+            return answer == DialogResult.Yes;
         }
 
         private int GetProcessesCount()

@@ -17,7 +17,7 @@ namespace selvinia.Tests
         static readonly string password = Environment.GetEnvironmentVariable("GATEWAY_PASSWORD");
         static readonly string otp = Environment.GetEnvironmentVariable("GATEWAY_OTP");
 
-        static void Connect(App app, string pass, string target, string code)
+        static void Connect(App app, string pass, string target, string code, bool newHostKey = false)
         {
             App.Run(() =>
             {
@@ -27,6 +27,12 @@ namespace selvinia.Tests
                 return 0;
             });
             App.Post(() => app.Get<Button>("ButtonConnect").PerformClick());
+            if (newHostKey)
+            {
+                Form question = null;
+                App.Until(() => (question = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Unknown host key")) != null, "host key question");
+                question.Invoke(new Action(() => question.DialogResult = DialogResult.Yes));
+            }
             if (code == null) return;
             FormOTP dialog = App.OpenForm<FormOTP>();
             dialog.Invoke(new Action(() =>
@@ -49,7 +55,7 @@ namespace selvinia.Tests
                 using (App app = new App())
                 {
                     App.Run(() => app.Get<ComboBox>("ComboBoxDisplay").SelectedIndex = 1);
-                    Connect(app, password, "localhost", otp);
+                    Connect(app, password, "localhost", otp, true);
                     app.UntilLogged("Target: localhost@54711 established (1/3)");
 
                     string rdpFile = app.Public + "tmp_54711.rdp";
@@ -60,7 +66,9 @@ namespace selvinia.Tests
                     DataTable targets = App.ReadTargets(app.Public + "targets.xml");
                     Assert.Equal("localhost", targets.Select("last = true").Single()["target"]);
 
-                    // a second session while the first is open takes the next port
+                    Assert.StartsWith("ssh-gateway.example ssh-rsa ", File.ReadAllLines(app.Public + "known_hosts").Single());
+
+                    // a second session while the first is open takes the next port, with the host key now known
                     Connect(app, password, "127.0.0.1", otp);
                     app.UntilLogged("Target: 127.0.0.1@54712 established (2/3)");
 
@@ -81,9 +89,13 @@ namespace selvinia.Tests
                 Connect(app, "", "localhost", null);
                 app.UntilLogged("Password is empty!");
 
-                Connect(app, password, "localhost", "000000");
+                Connect(app, password, "localhost", "000000", true);
                 app.UntilLogged("Closing connection to: localhost");
                 Assert.Contains(app.Log, r => (FormMain.MsgType)r["msgtype"] == FormMain.MsgType.error);
+
+                File.WriteAllText(app.Public + "known_hosts", "ssh-gateway.example ssh-rsa AAAAB3NzaC1yc2EAAAADAQABAAAAAQC7\n");
+                Connect(app, password, "localhost", null);
+                App.Until(() => app.Log.Any(r => ((string)r["log"]).StartsWith("Host key of ssh-gateway.example does not match")), "host key refused");
 
                 TcpListener[] taken = new[] { 54711, 54712, 54713 }.Select(p => new TcpListener(IPAddress.Loopback, p)).ToArray();
                 foreach (TcpListener l in taken) l.Start();

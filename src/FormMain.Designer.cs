@@ -168,7 +168,7 @@ namespace selvinia
 
             string _ssh = "ssh-gateway.example";
             string _user = this.TextBoxAccount.Text.Trim();
-            string _password = this.TextBoxPassword.Text.Trim();
+            string _password = this.TextBoxPassword.Text;
             string _target = this.ComboBoxTarget.Text.Trim();
 
             if (!this.PortInUse(54711))
@@ -206,7 +206,7 @@ namespace selvinia
                 }
 
                 string escapedTarget = Regex.Replace(_target, @"[\[\]\*%]", "[$0]").Replace("'", "''");
-                DataRow[] arrR = this.dt.Select($"target LIKE '%{escapedTarget}%'");
+                DataRow[] arrR = this.dt.Select($"target LIKE '%{escapedTarget}%'").Where(r => string.Equals((string)r["target"], _target, StringComparison.CurrentCultureIgnoreCase)).ToArray();
                 if (arrR.Length == 0)
                 {
                     DataRow r = this.dt.NewRow();
@@ -324,12 +324,12 @@ namespace selvinia
                                 };
 
                                 process.Start();
-                                this.startedRDPProcesses.Add(process.Id);
+                                lock (this.startedRDPProcesses) { this.startedRDPProcesses.Add(process.Id); }
                                 this.InsertHistoryRow(_target);
                                 this.WriteLog($"Target: {_target}@{_port} established ({this.GetProcessesCount()}/3)", MsgType.success);
 
                                 process.StandardOutput.ReadToEnd();
-                                this.startedRDPProcesses.Remove(process.Id);
+                                lock (this.startedRDPProcesses) { this.startedRDPProcesses.Remove(process.Id); }
 
                                 error = this.DeleteRDPFile(_tempFile);
 
@@ -358,9 +358,9 @@ namespace selvinia
             foreach (Renci.SshNet.Common.AuthenticationPrompt prompt in e.Prompts)
             {
                 if (prompt.Request.IndexOf("User", StringComparison.InvariantCultureIgnoreCase) != -1)
-                    prompt.Response = this.TextBoxAccount.Text.Trim();
+                    this.InvokeIfRequired(this, new MethodInvoker(() => prompt.Response = this.TextBoxAccount.Text.Trim()));
                 if (prompt.Request.IndexOf("Password", StringComparison.InvariantCultureIgnoreCase) != -1)
-                    prompt.Response = this.TextBoxPassword.Text.Trim();
+                    this.InvokeIfRequired(this, new MethodInvoker(() => prompt.Response = this.TextBoxPassword.Text));
                 if (prompt.Request.IndexOf("OTP", StringComparison.InvariantCultureIgnoreCase) != -1)
                 {
                     this.InvokeIfRequired(this, new MethodInvoker(() =>
@@ -398,12 +398,14 @@ namespace selvinia
         private int GetProcessesCount()
         {
             Process[] rdpInstances = Process.GetProcessesByName("mstsc");
+            lock (this.startedRDPProcesses)
             foreach (Process rdpInstance in rdpInstances)
             {
                 this.allRDPProcesses.Add(rdpInstance.Id);
             }
 
             int count = 0;
+            lock (this.startedRDPProcesses)
             foreach (int rdpId in this.startedRDPProcesses)
             {
                 if (this.allRDPProcesses.Contains(rdpId))

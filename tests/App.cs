@@ -69,10 +69,10 @@ namespace selvinia.Tests
         public static void Call(Control c, string method, object arg) =>
             c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { arg.GetType() }, null).Invoke(c, new[] { arg });
 
-        public static T OpenForm<T>() where T : Form
+        public static T OpenForm<T>(Func<T, bool> match = null) where T : Form
         {
             T form = null;
-            Until(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault()) != null, typeof(T).Name);
+            Until(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(match ?? (f => true))) != null, typeof(T).Name);
             return form;
         }
 

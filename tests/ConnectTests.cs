@@ -29,8 +29,7 @@ namespace selvinia.Tests
             App.Post(() => app.Get<Button>("ButtonConnect").PerformClick());
             if (newHostKey)
             {
-                Form question = null;
-                App.Until(() => (question = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Unknown host key")) != null, "host key question");
+                Form question = App.OpenForm<Form>(f => f.Text == "Unknown host key");
                 question.Invoke(new Action(() => question.DialogResult = DialogResult.Yes));
             }
             if (code == null) return;

@@ -31,7 +31,7 @@ namespace selvinia
         private string publicTargetsFile;
 
         private int selectedDisplayIndex = -1;
-        private int selectedTargetyIndex = -1;
+        private int selectedTargetIndex = -1;
 
         public FormMain()
         {
@@ -146,7 +146,7 @@ namespace selvinia
 
         private void ComboBoxTarget_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.selectedTargetyIndex = this.ComboBoxTarget.SelectedIndex;
+            this.selectedTargetIndex = this.ComboBoxTarget.SelectedIndex;
         }
 
         private void ComboBoxDisplay_SelectedIndexChanged(object sender, EventArgs e)
